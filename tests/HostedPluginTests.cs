@@ -42,7 +42,9 @@ namespace NationalInstruments.InstrumentFramework.Tests
         public void AttributesAreEqualOnTheTwoNamesOnly()
         {
             var a = new HostedPluginAttribute("Trigger", "U", new[] { PanelPresentation.ConfigurationOnly });
-            Assert.True(a.Equals(new HostedPluginAttribute("Trigger", "U", new[] { PanelPresentation.None })));
+            var b = new HostedPluginAttribute("Trigger", "U", new[] { PanelPresentation.None });
+            Assert.True(a.Equals(b));
+            Assert.Equal(a.GetHashCode(), b.GetHashCode());
             Assert.False(a.Equals(new HostedPluginAttribute("trigger", "U", new[] { PanelPresentation.ConfigurationOnly })));
             Assert.False(a.Equals(new HostedPluginAttribute("Trigger", "u", new[] { PanelPresentation.ConfigurationOnly })));
             Assert.False(a.Equals(null));

@@ -74,13 +74,13 @@ namespace NationalInstruments.InstrumentFramework.HostedContent
         /// <returns> A hash code for this instance, suitable for use in hashing 
         /// algorithms and data structures like a hash table. Returns the 
         /// <see cref="DisplayName"/> hash code xored with the <see cref="UniqueName"/> 
-        /// hash code xored with the <see cref="SupportedPresentations"/> hash code.
+        /// hash code.
         /// </returns>
         public override int GetHashCode()
         {
-            // Calls GetHashCode on all three properties, so each must be non-null or this throws
+            // Calls GetHashCode on both names, so each must be non-null or this throws
             // NullReferenceException.
-            return DisplayName.GetHashCode() ^ UniqueName.GetHashCode() ^ SupportedPresentations.GetHashCode();
+            return DisplayName.GetHashCode() ^ UniqueName.GetHashCode();
         }
 
         /// <summary>
