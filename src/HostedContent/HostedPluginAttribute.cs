@@ -8,7 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using NationalInstruments.InstrumentFramework.HostedContent;
 
 namespace NationalInstruments.InstrumentFramework.HostedContent
 {

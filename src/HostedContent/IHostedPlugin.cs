@@ -3,7 +3,6 @@
  * to embed and a Shutdown call.
  */
 using System.Windows;
-using NationalInstruments.InstrumentFramework.HostedContent;
 
 namespace NationalInstruments.InstrumentFramework.HostedContent
 {
