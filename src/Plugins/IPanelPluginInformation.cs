@@ -53,11 +53,11 @@ namespace NationalInstruments.InstrumentFramework.Plugins
         /// Gets the name of plugin panel type. When this dll is referenced by PnP V2 plugins,
         /// this property becomes PnPPanelType.
         /// </summary>
-        [DefaultValue(PanelPluginAttribute.DefaultGroupName)]
+        [DefaultValue(PanelPluginAttribute.DefaultPanelType)]
         string PanelType
         {
             // PanelType is likewise optional in the metadata and falls back to
-            // PanelPluginAttribute.DefaultGroupName.
+            // PanelPluginAttribute.DefaultPanelType.
             get;
         }
 
